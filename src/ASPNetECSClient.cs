@@ -4,6 +4,7 @@ using System.Security;
 using Obrotro.CMCM;
 
 using com.obrotro.wing.types;
+using ColorDepth = com.obrotro.wing.types.ColorDepth;
 
 namespace com.obrotro.wi.mcmguest.aspnetproxy
 {

@@ -1,0 +1,9 @@
+using System;
+
+namespace com.obrotro.wi.mcmguest.aspnetproxy
+{
+    public interface ECSClientFactory
+    {
+        ECSClient getECSClient(String url);
+    }
+}
