@@ -35,7 +35,7 @@ namespace Obrotro.CMCM
             foreach (String line in guests)
             {
                 String[] f = line.Split(' ');
-                if (f.Length == 9 && f[0] == conferenceID && f[1] == guestID)
+                if (f[0] == conferenceID && f[1] == guestID)
                 {
                     username = f[2];
                     password = f[3];
