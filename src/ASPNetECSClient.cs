@@ -45,11 +45,9 @@ namespace com.obrotro.wi.mcmguest.aspnetproxy
 
             try
             {
-                ICMCMGuest ecs = null;
-
                 // GetObject only builds a proxy, so an unreachable service fails on the call
                 // below, still inside this try.
-                ecs = (ICMCMGuest)Activator.GetObject(typeof(ICMCMGuest), ecsURL);
+                ICMCMGuest ecs = (ICMCMGuest)Activator.GetObject(typeof(ICMCMGuest), ecsURL);
 
                 // The results land in this object's fields through ref. The getters return those
                 // values, which stay null until a call succeeds.
